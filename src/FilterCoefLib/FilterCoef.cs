@@ -11,7 +11,7 @@ namespace FilterCoefLib
 
         private UInt32 DAPFloatTo5P23(double fval)
         {
-            return (UInt32)(fval * 0x00800000);
+            return (UInt32)(Int32)(fval * 0x00800000);
         }
 
         private byte[] uint32_byte(UInt32[] coef)
