@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace speaker1x2
@@ -11,6 +13,12 @@ namespace speaker1x2
         private DataGridViewTextBoxColumn colName;
         private DataGridViewButtonColumn colSave;
         private DataGridViewButtonColumn colRecall;
+
+        /// <summary>
+        /// 保存、载入按钮：行号（存档号，从0起）和该行名称
+        /// </summary>
+        public event Action<int, string> OnSave;
+        public event Action<int, string> OnRecall;
 
         public FormPreset()
         {
@@ -31,6 +39,20 @@ namespace speaker1x2
             {
                 dgvPreset.Rows.Add((i + 1).ToString(), names[i], "保存", "载入");
             }
+        }
+        /// <summary>
+        /// 编辑后的名称
+        /// </summary>
+        public string[] Names
+        {
+            get { return dgvPreset.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[colName.Index].Value)).ToArray(); }
+        }
+        private void dgvPreset_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0) return;
+            string name = Convert.ToString(dgvPreset.Rows[e.RowIndex].Cells[colName.Index].Value);
+            if (e.ColumnIndex == colSave.Index) OnSave?.Invoke(e.RowIndex, name);
+            else if (e.ColumnIndex == colRecall.Index) OnRecall?.Invoke(e.RowIndex, name);
         }
         private void dgvPreset_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
@@ -104,6 +126,7 @@ namespace speaker1x2
             this.dgvPreset.Size = new Size(385, 222);
             this.dgvPreset.TabIndex = 7;
             this.dgvPreset.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(this.dgvPreset_EditingControlShowing);
+            this.dgvPreset.CellContentClick += new DataGridViewCellEventHandler(this.dgvPreset_CellContentClick);
             // 
             // colIndex
             // 
