@@ -155,10 +155,10 @@ namespace speaker1x2
                     point.Fc.Value = (uint)xover[i].Fc;
                     point.EnabledValue = xover[i].Enabled;
                 }
-                page.ListHLpf[1].FcUBound = xover[0].Fc;
-                page.ListHLpf[0].FcLBound = xover[1].Fc;
-                page.lbDrawMouse1.Xover[1].Fc.UBound = (uint)xover[0].Fc;
-                page.lbDrawMouse1.Xover[0].Fc.LBound = (uint)xover[1].Fc;
+                page.ListHLpf[1].FcUBound = page.ListHLpf[0].FcValue;
+                page.ListHLpf[0].FcLBound = page.ListHLpf[1].FcValue;
+                page.lbDrawMouse1.Xover[1].Fc.UBound = (uint)page.ListHLpf[0].FcValue;
+                page.lbDrawMouse1.Xover[0].Fc.LBound = (uint)page.ListHLpf[1].FcValue;
                 page.lbDrawMouse1.RefreshXover();
             }
             filling = false;
@@ -313,8 +313,12 @@ namespace speaker1x2
         {
             using (SaveFileDialog dialog = new SaveFileDialog { Filter = "Settings (*.json)|*.json" })
             {
-                if (dialog.ShowDialog(this) == DialogResult.OK) File.WriteAllText(dialog.FileName, conf.ToJson());
+                if (dialog.ShowDialog(this) == DialogResult.OK) saveFile(dialog.FileName);
             }
+        }
+        internal void saveFile(string file)
+        {
+            File.WriteAllText(file, conf.ToJson());
         }
         internal void openFile(string file)
         {
