@@ -57,6 +57,10 @@ public class SettingsTests
         Assert.Equal(sample.InputEQs.Skip(5).Select(x => x.ToString()), modeRead.InputEQs.Skip(5).Select(x => x.ToString()));
         Assert.Equal(new CConf(0).InputEQs[0].ToString(), modeRead.InputEQs[0].ToString());
         Assert.Equal(new CConf(0).Output[0].Limiter.ToString(), modeRead.Output[0].Limiter.ToString());
+
+        var copy = new CConf(0);
+        sample.CopyTo(copy);
+        Assert.True(copy.InGain.Pol_);
     }
 
     [Fact]

@@ -317,6 +317,7 @@ namespace speaker1x2
 
             conf.InGain.Gain = InGain.Gain;
             conf.InGain.Mute = InGain.Mute;
+            conf.InGain.Pol_ = InGain.Pol_;
 
             conf.InDelay.Ms = InDelay.Ms;
             conf.InDelay.Enabled = InDelay.Enabled;
