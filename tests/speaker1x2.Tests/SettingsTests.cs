@@ -108,6 +108,8 @@ public class SettingsTests
         Assert.Equal(new byte[] { 1, 3, 2 }, unitity.Reverse2(new byte[] { 1, 2, 3 }, 1));
         Assert.Equal(100m, decimal.Round(unitity.MS2CM(unitity.CM2MS(100m)), 10));
         Assert.Equal(24m, unitity.FT2IN(unitity.IN2FT(24m)));
+        Assert.Equal(unitity.CM2MS(254m), unitity.IN2MS(100m));
+        Assert.Equal(100m, decimal.Round(unitity.MS2IN(unitity.CM2MS(254m)), 10));
         Assert.Equal(1.5, unitity.Clamp(3, 0, 1.5));
         Assert.Equal(0.0, unitity.Clamp(-3, 0, 1.5));
         Assert.Equal(-1.0, unitity.Clamp(3, 0, -1));

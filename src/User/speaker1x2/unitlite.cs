@@ -67,7 +67,7 @@ namespace speaker1x2
         }
         public static decimal IN2MS(decimal inc)
         {
-            return CM2MS(inc * 0.0254M);
+            return CM2MS(inc * 2.54M);
         }
 
         /// <summary>
@@ -81,7 +81,7 @@ namespace speaker1x2
         }
         public static decimal MS2IN(decimal ms)
         {
-            return CMpMS() * ms / 0.0254M;
+            return CMpMS() * ms / 2.54M;
         }
         public static decimal IN2FT(decimal inc)
         {
