@@ -334,7 +334,7 @@ namespace speaker1x2
             conf.ModeGain.Mute = ModeGain.Mute;
             conf.ModeGain.Pol_ = ModeGain.Pol_;
             //mode-inputeq
-            for (int j = 0; j < 5; j++)//开始前5个是input
+            for (int j = 0; j < UnuserCount; j++)//开始前5个是input
             {
                 conf.InputEQs[j].Q = InputEQs[j].Q;
                 conf.InputEQs[j].Gain = InputEQs[j].Gain;
@@ -446,7 +446,7 @@ namespace speaker1x2
                     }
 
                     //0x28//inputeqs
-                    for (int j = 0; j < 5; j++)//开始前5个是input
+                    for (int j = 0; j < UnuserCount; j++)//开始前5个是input
                     {
                         {
                             CEq pEq = InputEQs[j];
@@ -465,7 +465,7 @@ namespace speaker1x2
 
                 //preset eqs
                 #region
-                for (int j = 5; j < InputEQs.Count; j++)//开始前5个是input
+                for (int j = UnuserCount; j < InputEQs.Count; j++)//开始前5个是input
                 {
                     CEq pEq = InputEQs[j];
                     bytes = BitConverter.GetBytes(pEq.Q);
@@ -479,15 +479,13 @@ namespace speaker1x2
                 }
                 #endregion
                 //outputeq
-                int offset = 0;
-
-                    offset = 5;
+                int outEQCount = 5;
 
                 if (Index <= 1)
                 {
                     for (int i = 0; i < Output.Count; i++)
                     {
-                        for (int j = 0; j < offset; j++)
+                        for (int j = 0; j < outEQCount; j++)
                         {
                             CEq pEq = Output[i].EQs[j];
                             bytes = BitConverter.GetBytes(pEq.Q);
@@ -525,7 +523,7 @@ namespace speaker1x2
                         bytes = BitConverter.GetBytes(Output[i].Limiter.Release);
                         list.AddRange(unitity.Reverse(bytes, 0, int.MaxValue));
 
-                        list.Add((byte)(Output[i].Limiter.EnabledValue == true ? 1 : 0));
+                        list.Add((byte)(Output[i].Limiter.EnabledValue ? 1 : 0));
                         list.AddRange(new byte[3]);
                     }
 
@@ -576,7 +574,7 @@ namespace speaker1x2
                     }
 
                     //0x28//inputeqs
-                    for (int j = 0; j < 5; j++)//开始前5个是input
+                    for (int j = 0; j < UnuserCount; j++)//开始前5个是input
                     {
                         {
                             
@@ -594,7 +592,7 @@ namespace speaker1x2
 
                 //preset eqs
                 #region
-                for (int j = 5; j < InputEQs.Count; j++)
+                for (int j = UnuserCount; j < InputEQs.Count; j++)
                 {
                     InputEQs[j].Q = BitConverter.ToSingle(unitity.Reverse(value, offset, 4), 0);
                     offset += 4;
@@ -608,15 +606,13 @@ namespace speaker1x2
                 #endregion
 
                 //outputeq
-                int num = 0;
-
-                    num = 5;
+                int outEQCount = 5;
 
                 if (Index <= 1)
                 {
                     for (int i = 0; i < Output.Count; i++)
                     {
-                        for (int j = 0; j < num; j++)
+                        for (int j = 0; j < outEQCount; j++)
                         {
                             Output[i].EQs[j].Q = BitConverter.ToSingle(unitity.Reverse(value, offset, 4), 0);
                             offset += 4;
