@@ -139,7 +139,7 @@ namespace speaker1x2
                     if (nowCFrame.ReSend <= 0)
                     {
                         LocalLoger.Logs.Info("确认帧超时：" + timeout, Wait.ToString());
-                        if (SendFrame != null) SendFrame((object)null, null);
+                        if (SendFrame != null) SendFrame(null, null);
                         RaiseSend = false;
                         Wait = EFrameFun.NULL;
                         Clear();

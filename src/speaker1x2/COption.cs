@@ -44,8 +44,8 @@ namespace speaker1x2
             get
             {
                 List<byte> buffer = new List<byte>() { Unuser, (byte)limiter };
-                buffer.AddRange(unitity.Reverse(BitConverter.GetBytes(+(muteGain / 1000f)), true));
-                buffer.AddRange(unitity.Reverse(BitConverter.GetBytes(+(unmuteGain / 1000f)), true));
+                buffer.AddRange(unitity.Reverse(BitConverter.GetBytes(muteGain / 1000f), true));
+                buffer.AddRange(unitity.Reverse(BitConverter.GetBytes(unmuteGain / 1000f), true));
                 buffer.Add((byte)noiseGate);
                 buffer.AddRange(BitConverter.GetBytes(NoiseGateEnable));
                 buffer.AddRange(Buffer);

@@ -163,7 +163,7 @@ namespace speaker1x2
                     reArray(_flineXover[i], ww);
                 }
             }
-            reArray(_flineAll, ww); ;
+            reArray(_flineAll, ww);
 
             return true;
         }
@@ -245,10 +245,9 @@ namespace speaker1x2
                 }
             }
 
-            bool enabled = true;
             for (int i = 0; Xover != null && i < Xover.Length; i++)
             {
-                if (Xover[i] != null && Xover[i].EnabledValue && enabled)
+                if (Xover[i] != null && Xover[i].EnabledValue)
                 {
                     for (int j = 0; j < _lineAll.Length; j++)
                         _lineAll[j] += _lineXover[i][j];
@@ -292,7 +291,7 @@ namespace speaker1x2
             List<CEQPoint> pp = new List<CEQPoint>();
             foreach (int i in point.Keys)
             {
-                pp.Add(new CEQPoint(pp.Count, (uint)i)); ;
+                pp.Add(new CEQPoint(pp.Count, (uint)i));
             }
 
             PEQs = pp.ToArray();

@@ -56,7 +56,7 @@ namespace speaker1x2
         private void lbDrawMouse1_OnPEQ(object sender, EventArgs e)
         {
             var bq = sender as CEQPoint;
-            ListEQs[bq.Index].FcValue = (decimal)bq.Fc.Value;
+            ListEQs[bq.Index].FcValue = bq.Fc.Value;
             ListEQs[bq.Index].GainValue = (decimal)bq.Gain.Value;
             ListEQs[bq.Index].QValue = (decimal)bq.Q.Value;
             if (OnPEQ != null)

@@ -80,7 +80,7 @@ namespace speaker1x2
         private void lbDrawMouse1_OnPEQ(object sender, EventArgs e)
         {
             var pt = sender as CEQPoint;
-            ListEQs[pt.Index].FcValue = (decimal)pt.Fc.Value;
+            ListEQs[pt.Index].FcValue = pt.Fc.Value;
             ListEQs[pt.Index].GainValue = (decimal)pt.Gain.Value;
             ListEQs[pt.Index].QValue = (decimal)pt.Q.Value;
             if (OnPEQ != null)
@@ -92,18 +92,18 @@ namespace speaker1x2
         private void lbDrawMouse1_OnXover(object sender, EventArgs e)
         {
             var pt = sender as CHLpfPoint;
-            ListHLpf[pt.Index].FcValue = (decimal)pt.Fc.Value;
+            ListHLpf[pt.Index].FcValue = pt.Fc.Value;
             if(OnXover!=null)
             {
                 OnXover(ListHLpf[pt.Index], null);
             }
             if(pt.Index==0)
             {
-                ListHLpf[1].FcUBound = (decimal)pt.Fc.Value;
+                ListHLpf[1].FcUBound = pt.Fc.Value;
             }
             else
             {
-                ListHLpf[0].FcLBound = (decimal)pt.Fc.Value;
+                ListHLpf[0].FcLBound = pt.Fc.Value;
             }
         }
 

@@ -62,8 +62,7 @@ namespace speaker1x2
         /// <returns></returns>
         public static decimal CM2MS(decimal cm)
         {
-            decimal mSpcm = CMpMS();
-            return cm / mSpcm;
+            return cm / CMpMS();
         }
         public static decimal IN2MS(decimal inc)
         {
