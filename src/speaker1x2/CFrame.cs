@@ -13,7 +13,7 @@ namespace speaker1x2
         public EFrameFun Fun { get; private set; }
         public EDir Dir { get; private set; }
         public List<byte> Data { get; private set; }
-        public double TimeOut { get; set; } = 3000.0;
+        public double TimeOut { get; set; } = CAllFrames.TimeOut;
         public int ReSend { get; set; } = 1;
 
         public CFrame(string key, EFrameFun fun, EDir dir, params byte[] data)
@@ -46,7 +46,7 @@ namespace speaker1x2
             tmp.AddRange(data);
             return tmp.ToArray();
         }
-        public string f_2log()
+        public string ToLogString()
         {
             return "Fun=" + Fun.ToString() + ", Data=" + unitity.ToHexString(Data.ToArray());
         }
