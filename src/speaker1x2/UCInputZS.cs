@@ -85,7 +85,7 @@ namespace speaker1x2
             }
         }
 
-        public void VMQB()
+        public void ResetEQTitle()
         {
             for (int i = 0; i < ListEQs.Count; i++)
             {
