@@ -37,7 +37,7 @@ namespace speaker1x2
             }
             return buffers.ToArray();
         }
-        public static byte[] Reverse2(byte[] buffer, int index = 0, int count = int.MaxValue)
+        public static byte[] ReverseInPlace(byte[] buffer, int index = 0, int count = int.MaxValue)
         {
             List<byte> buffers = new List<byte>();
             for (int i = index; i < buffer.Length && count > 0; i++, count--)

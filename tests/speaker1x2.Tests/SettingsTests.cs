@@ -105,7 +105,7 @@ public class SettingsTests
         Assert.Equal("0A FF 00", new byte[] { 10, 255, 0 }.ToHexString());
         Assert.Equal(new byte[] { 10, 255, 0 }, "0A FF 00".StringToHex());
         Assert.Equal(new byte[] { 3, 2 }, unitity.Reverse(new byte[] { 1, 2, 3 }, 1));
-        Assert.Equal(new byte[] { 1, 3, 2 }, unitity.Reverse2(new byte[] { 1, 2, 3 }, 1));
+        Assert.Equal(new byte[] { 1, 3, 2 }, unitity.ReverseInPlace(new byte[] { 1, 2, 3 }, 1));
         Assert.Equal(100m, decimal.Round(unitity.MS2CM(unitity.CM2MS(100m)), 10));
         Assert.Equal(24m, unitity.FT2IN(unitity.IN2FT(24m)));
         Assert.Equal(unitity.CM2MS(254m), unitity.IN2MS(100m));
