@@ -60,8 +60,13 @@ namespace speaker1x2
                 if (e.Control is DataGridViewTextBoxEditingControl c)
                 {
                     c.SelectAll();
-                    c.KeyPress += (o, k) => k.Handled = k.KeyChar < '0' || k.KeyChar > '9';
+                    c.KeyPress -= name_KeyPress;
+                    c.KeyPress += name_KeyPress;
                 }
+        }
+        private void name_KeyPress(object sender, KeyPressEventArgs k)
+        {
+            k.Handled = !char.IsControl(k.KeyChar) && (k.KeyChar < '0' || k.KeyChar > '9');
         }
 
         protected override void Dispose(bool disposing)

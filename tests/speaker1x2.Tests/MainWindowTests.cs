@@ -254,6 +254,12 @@ public class MainWindowTests
             {
                 Click(grid, 3, 1);
                 Assert.True(Ui.Until(() => device.Log.Any(l => l.StartsWith("sent fun=Read dir=ToPC slot=1")) && form.frames.Wait == EFrameFun.NULL));
+                grid.CurrentCell = grid.Rows[1].Cells[1];
+                grid.BeginEdit(false);
+                var backspace = new KeyPressEventArgs('\b');
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid.EditingControl, new object[] { backspace });
+                Assert.False(backspace.Handled);
+                grid.EndEdit();
                 grid.Rows[1].Cells[1].Value = "22";
             });
             Assert.Equal(5m, gain.Value);
