@@ -75,9 +75,10 @@ namespace speaker1x2
             }
             set
             {
+                bool r = raise;
                 raise = false;
                 nud_gain.Value = Math.Min(nud_gain.Maximum, Math.Max(nud_gain.Minimum, value));
-                raise = true;
+                raise = r;
             }
         }
         public decimal QValue
@@ -88,9 +89,10 @@ namespace speaker1x2
             }
             set
             {
+                bool r = raise;
                 raise = false;
                 nud_q.Value = value;
-                raise = true;
+                raise = r;
             }
         }
         public decimal FcValue

@@ -146,6 +146,13 @@ public class MainWindowTests
             Assert.Equal(-20f, form.conf.InGain.Gain);
             device.WaitWrite(0, form.conf.Bytes);
 
+            var row = new UCEQ();
+            int raised = 0;
+            row.MyValueChanged += (s, e) => raised++;
+            row.TypeValue = 1;
+            Assert.Equal(0.71m, row.QValue);
+            Assert.Equal(0, raised);
+
             LBDrawMDS graph = input.lbDrawMouse1;
             Rectangle handle = Ui.Field<Rectangle[]>(graph, "_rectPEQs")[0];
             int x = handle.X + 7 + 200, y = handle.Y + 7 - 50;
