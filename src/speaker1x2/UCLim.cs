@@ -69,7 +69,7 @@ namespace speaker1x2
 
                 if (nud_value.Maximum < value)
                 {
-                    nud_value.Maximum = value - 1;
+                    nud_value.Maximum = value + 1;
                     tb_value.Maximum = (int)(nud_value.Maximum * _multi);
                 }
 

@@ -209,7 +209,7 @@ public class MainWindowTests
     }
 
     [Fact]
-    public void OutputPage_HiPassFcStaysBelowLoPassFc()
+    public void OutputPage_HiPassFcStaysBelowLoPassFcAndAGainMinStaysBelowItsMax()
     {
         using (var form = new FormMain())
         {
@@ -222,6 +222,10 @@ public class MainWindowTests
             Ui.Drag(page.lbDrawMouse1, handle.X + 7, handle.Y + 7, page.lbDrawMouse1.Width, handle.Y + 7);
             Assert.Equal(1000u, page.lbDrawMouse1.Xover[1].Fc.Value);
             Assert.Equal(1000, form.conf.Output[0].Xover.High.Fc);
+
+            page.ucInputGain1.Min = 20;
+            Assert.Equal(20m, page.ucInputGain1.Min);
+            Assert.True(page.ucInputGain1.Max > 20);
         }
     }
 
