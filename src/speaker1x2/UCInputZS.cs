@@ -117,6 +117,7 @@ namespace speaker1x2
                 for (int i = 0; i < title.Length; i++)
                 {
                     ModeItems[i].Text = title[i];
+                    ModeItems[i].Visible = true;
                 }
                 for (int i = title.Length; i < ModeItems.Count; i++)
                 {

@@ -277,6 +277,9 @@ public class MainWindowTests
             Assert.Equal(5f, form.conf.InputEQs[0].Gain);
             Assert.Equal(1, form.conf.Index);
             Assert.Equal("22", Ui.Field<ToolStripMenuItem>(form.ucInputZS1, "bToolStripMenuItem").Text);
+            form.ucInputZS1.SetModeTitle("A");
+            form.ucInputZS1.SetModeTitle(form.presetNames);
+            Assert.True(Ui.Field<ToolStripMenuItem>(form.ucInputZS1, "dToolStripMenuItem").Available);
         }
     }
 
