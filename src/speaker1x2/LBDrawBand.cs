@@ -86,6 +86,7 @@ namespace speaker1x2
                     canvas.DrawString(_stringXover[i], f, _paintDot, _rectXover[i].Left + x + 1, _rectXover[i].Top + y + 1);
                 }
             }
+            f.Dispose();
 
             drawQRect(canvas);
         }
