@@ -82,7 +82,7 @@ namespace speaker1x2
             {
                 using (var searcher = new ManagementObjectSearcher("select * from " + hardType))
                 {
-                    var hardInfos = searcher.Get();
+                    using var hardInfos = searcher.Get();
                     foreach (var hardInfo in hardInfos)
                     {
                         if (hardInfo != null && hardInfo.Properties[propKey].Value != null
@@ -90,6 +90,7 @@ namespace speaker1x2
                         {
                             strs.Add(hardInfo.Properties[propKey].Value.ToString());
                         }
+                        hardInfo?.Dispose();
                     }
                 }
                 return strs.ToArray();
@@ -107,6 +108,7 @@ namespace speaker1x2
             try
             {
                 var shows = MulGetHardwareInfo(HardwareEnum.Win32_PnPEntity, "Name");
+                if (shows == null) return null;
                 foreach (var nn in shows)
                 {
                     Logs.Info("COM=" + nn);

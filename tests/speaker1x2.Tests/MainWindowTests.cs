@@ -55,6 +55,8 @@ public class MainWindowTests
     [Fact]
     public void Connect_APortThatCannotBeOpenedIsToldToTheUser()
     {
+        // Mono has no WMI: listing the ports fails, and says so
+        Assert.Null(COMInfo.GetCOMA());
         using (var form = new FormMain())
         {
             form.Show();
