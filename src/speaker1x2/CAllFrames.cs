@@ -28,7 +28,12 @@ namespace speaker1x2
         {
             LocalLoger.Logs.Info("收到数据： ", unitity.ToHexString(buffer));
             _revData.AddRange(buffer);
-            gotFrame();
+            int count;
+            do
+            {
+                count = _revData.Count;
+                gotFrame();
+            } while (_revData.Count < count);
         }
         private void gotFrame()
         {

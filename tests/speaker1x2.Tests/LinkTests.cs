@@ -34,6 +34,9 @@ public class LinkTests
         Assert.Equal(EFrameFun.Read, frame.Fun);
         Assert.Equal(EDir.ToPC, frame.Dir);
         Assert.Equal(new byte[] { 0, 1, 2 }, frame.Data);
+
+        frames.GotData(good.Concat(good).ToArray());
+        Assert.Equal(3, got.Count);
     }
 
     [Fact]
