@@ -5,7 +5,7 @@ using System.Threading;
 
 namespace speaker1x2
 {
-    class CAllFrames
+    class CAllFrames : IDisposable
     {
         public event EventHandler SendFrame;
         public event EventHandler ReveFrame;
@@ -187,5 +187,6 @@ namespace speaker1x2
             ThreadPool.QueueUserWorkItem((x) => giveFrame(), "");
         }
         ~CAllFrames() { _isRunning = false; }
+        public void Dispose() { _isRunning = false; }
     }
 }

@@ -10,6 +10,7 @@ namespace speaker1x2
             {
                 components.Dispose();
             }
+            if (disposing) frames.Dispose();
             base.Dispose(disposing);
         }
 

@@ -11,21 +11,6 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-namespace System.Runtime.CompilerServices
-{
-    sealed class ModuleInitializerAttribute : Attribute { }
-}
-
-static class Setup
-{
-    /// <summary>Each CAllFrames keeps a pool thread for good: enough of them for every window the tests open.</summary>
-    [System.Runtime.CompilerServices.ModuleInitializer]
-    internal static void Threads()
-    {
-        ThreadPool.SetMinThreads(64, 64);
-    }
-}
-
 /// <summary>
 /// The device stand-in (stubs/bin/dsp1x2, built by "stubs/start.sh build") on a pty of its own,
 /// or, with a command, a pty whose other end never answers. Its stderr log is collected.

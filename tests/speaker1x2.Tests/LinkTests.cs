@@ -18,7 +18,7 @@ public class LinkTests
     [Fact]
     public void CAllFrames_ParsesSplitInputAfterGarbageAndDropsABadChecksum()
     {
-        var frames = new CAllFrames();
+        using var frames = new CAllFrames();
         var got = new List<CFrame>();
         frames.ReveFrame += (s, e) => got.Add((CFrame)s);
         byte[] good = new CFrame("", EFrameFun.Read, EDir.ToPC, 0, 1, 2).ToSendFrame();
@@ -42,7 +42,7 @@ public class LinkTests
     [Fact]
     public void CAllFrames_SendsOneFrameAtATimeAndAQueuedFrameIsReplacedByItsKey()
     {
-        var frames = new CAllFrames { RaiseSend = true };
+        using var frames = new CAllFrames { RaiseSend = true };
         var sent = new BlockingCollection<CFrame>();
         frames.SendFrame += (s, e) => sent.Add((CFrame)s);
 
@@ -64,7 +64,7 @@ public class LinkTests
     [Fact]
     public void CAllFrames_NoReplyInTimeSendsNullAndStopsSending()
     {
-        var frames = new CAllFrames { RaiseSend = true };
+        using var frames = new CAllFrames { RaiseSend = true };
         var sent = new BlockingCollection<object>();
         frames.SendFrame += (s, e) => sent.Add(s ?? "timeout");
 

@@ -28,6 +28,7 @@ public class MainWindowTests
         }
         Assert.False(File.Exists(Path.Combine(dir, "123.txt")));
 
+        CAllFrames closed;
         using (var form = new FormMain())
         {
             TabControl tabs = form.Controls.OfType<TabControl>().Single();
@@ -35,7 +36,13 @@ public class MainWindowTests
             Assert.Equal(new[] { "L", "M", "H", "C", "5", "1", "2", "3", "4" }, Ui.Field<string[]>(form.ucInputZS1.lbDrawMouse1, "_stringPEQs"));
             Assert.Equal(5, form.ucOutputZS2.lbDrawMouse1.PEQs.Length);
             Assert.Equal(2, form.ucOutputZS2.lbDrawMouse1.Xover.Length);
+            closed = form.frames;
         }
+        System.Threading.Thread.Sleep(100);
+        closed.RaiseSend = true;
+        closed.Push(new CFrame("read", EFrameFun.Read, EDir.ToDevice, 0));
+        System.Threading.Thread.Sleep(300);
+        Assert.Equal(1, closed.FramesCount);
     }
 
     [Fact]
