@@ -38,10 +38,10 @@ public class MainWindowTests
             Assert.Equal(2, form.ucOutputZS2.lbDrawMouse1.Xover.Length);
             closed = form.frames;
         }
-        System.Threading.Thread.Sleep(100);
+        Ui.Until(() => false, 100);
         closed.RaiseSend = true;
         closed.Push(new CFrame("read", EFrameFun.Read, EDir.ToDevice, 0));
-        System.Threading.Thread.Sleep(300);
+        Ui.Until(() => false, 300);
         Assert.Equal(1, closed.FramesCount);
     }
 
